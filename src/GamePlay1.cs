@@ -1,0 +1,141 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+
+
+public class GamePlay1 : MonoBehaviour
+{
+	
+	public GameObject[] CameraPosition;
+
+	public GameObject BeforeViewCamera;
+
+	public Text HitText;
+
+	public int hits=0;
+
+	public GameObject InstructionPanel;
+
+	public GameObject MobileControls;
+
+	public GameObject MainCamC;
+
+	private int level;
+
+	private PopupWindow Pops;
+
+	private StatusC Stat;
+
+	public int enemyDeadCount=0;
+
+	public int checkPointCount = 0;
+
+	public bool EnemyActivate;
+
+	public Text Target;
+
+	public Text TargetToGet;
+
+	public GameObject Levelfailsound;
+	public GameObject Levelsuccesssound;
+	public GameObject BuildingDestruction;
+	public GameObject MetalHit;
+	public GameObject WoodHit;
+	public GameObject RhinoRun;
+	public GameObject EnemyDeath;
+
+	private BulletStatusC BC;
+	
+	private void Awake()
+	{
+		
+
+		Pops = FindObjectOfType(typeof(PopupWindow)) as PopupWindow;
+		Stat = FindObjectOfType(typeof(StatusC)) as StatusC;
+	}
+
+    private void Start()
+    {
+		// Levels are 1-based and used as index level-1 here and below. An unset key reads as 0,
+		// which gives index -1 and throws.
+		level = PlayerPrefs.GetInt("CurrentLevel");
+
+		BC = FindObjectOfType<BulletStatusC>();
+
+		MainCamC = GameObject.FindGameObjectWithTag("MainCamera");
+
+		Target.text = Pops.taskEnemyToBeKilled[level - 1].ToString();
+
+		MainCamC.SetActive(false);
+		Pops.MainPanel.SetActive(false);
+
+		// Turn every view off first so that only the current level's view is left active.
+		for (int k = 0; k < CameraPosition.Length; k++)
+        {
+			CameraPosition[k].SetActive(false);
+        }
+		CameraPosition[level-1].SetActive(true);
+		
+		BeforeViewCamera.SetActive(true);
+		BeforeViewCamera.transform.position = CameraPosition[level - 1].transform.position;
+		BeforeViewCamera.transform.rotation = CameraPosition[level - 1].transform.rotation;
+		LevelStart();
+	}
+
+	public void LevelStart()
+    {
+		EnemyActivate = true;
+		Pops.InstructionPanel.SetActive(false);
+		BeforeViewCamera.SetActive(false);
+		MainCamC.SetActive(true);
+		Pops.MainPanel.SetActive(true);
+		Pops.PlayerSettings();
+    }
+
+    /// <summary>
+    /// The counters are public and changed elsewhere, so the text is rewritten every frame.
+    /// </summary>
+    private void Update()
+    {
+		HitText.text = hits.ToString();
+		TargetToGet.text = enemyDeadCount.ToString();
+	}
+
+	BulletStatusC bC;
+
+	public void BeforeWait()
+	{
+		StartCoroutine(waitTillDestroy());
+	}
+
+	public IEnumerator waitTillDestroy()
+    {
+		bC = FindObjectOfType<BulletStatusC>();
+
+		yield return new WaitForSeconds(3f);
+	}
+
+	public void Ok()
+	{
+		InstructionPanel.SetActive(false);
+		MobileControls.SetActive(true);
+	}
+
+    /// <summary>
+    /// A second call within a second starts another timer, and the earlier timer still switches the
+    /// sound off one second after its own call.
+    /// </summary>
+    public void DeathSound()
+    {
+		EnemyDeath.SetActive(true);
+		StartCoroutine(DeathSoundOff());
+    }
+
+	public IEnumerator DeathSoundOff()
+	{
+		yield return new WaitForSeconds(1f);
+		EnemyDeath.SetActive(false);
+	}
+}
