@@ -47,6 +47,8 @@ public class GamePlay1 : MonoBehaviour
 	public GameObject EnemyDeath;
 
 	private BulletStatusC BC;
+
+	private int deathSounds;
 	
 	private void Awake()
 	{
@@ -58,9 +60,8 @@ public class GamePlay1 : MonoBehaviour
 
     private void Start()
     {
-		// Levels are 1-based and used as index level-1 here and below. An unset key reads as 0,
-		// which gives index -1 and throws.
-		level = PlayerPrefs.GetInt("CurrentLevel");
+		// Levels are 1-based and used as index level-1 here and below. An unset key reads as level 1.
+		level = PlayerPrefs.GetInt("CurrentLevel", 1);
 
 		BC = FindObjectOfType<BulletStatusC>();
 
@@ -124,11 +125,11 @@ public class GamePlay1 : MonoBehaviour
 	}
 
     /// <summary>
-    /// A second call within a second starts another timer, and the earlier timer still switches the
-    /// sound off one second after its own call.
+    /// The sound stays on until one second after the last call.
     /// </summary>
     public void DeathSound()
     {
+		deathSounds++;
 		EnemyDeath.SetActive(true);
 		StartCoroutine(DeathSoundOff());
     }
@@ -136,6 +137,7 @@ public class GamePlay1 : MonoBehaviour
 	public IEnumerator DeathSoundOff()
 	{
 		yield return new WaitForSeconds(1f);
-		EnemyDeath.SetActive(false);
+		if (--deathSounds == 0)
+			EnemyDeath.SetActive(false);
 	}
 }

@@ -35,12 +35,15 @@ public class GamePlay1Tests
 	}
 
 	[Fact]
-	public void DeathSoundPlaysForASecond()
+	public void DeathSoundStaysOnUntilASecondAfterTheLastCall()
 	{
 		var game = Example.Play(1);
 		game.DeathSound();
+		Thread.Sleep(500);
+		game.DeathSound();
+		Thread.Sleep(700);
 		Assert.True(game.EnemyDeath.activeSelf);
-		Thread.Sleep(1500);
+		Thread.Sleep(900);
 		Assert.False(game.EnemyDeath.activeSelf);
 	}
 }
