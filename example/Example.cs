@@ -1,4 +1,4 @@
-// Does Unity's part and no more: builds the scene's objects and calls GamePlay1 as the engine and the buttons do.
+// Does Unity's part: builds the scene's objects and calls GamePlay1 as the engine and the buttons do.
 using System;
 using System.Reflection;
 using System.Threading;
@@ -13,21 +13,16 @@ public static class Example
 	{
 		PlayerPrefs.SetInt("CurrentLevel", level);
 		Pops = new PopupWindow { taskEnemyToBeKilled = new[] { 3, 5, 8 }, MainPanel = new GameObject(), InstructionPanel = new GameObject(), Player = Off() };
-		new StatusC();
-		new BulletStatusC();
 		new GameObject { tag = "MainCamera" };
 		var game = new GamePlay1 { CameraPosition = new[] { new GameObject(), new GameObject(), new GameObject() }, BeforeViewCamera = new GameObject(), HitText = new Text(), InstructionPanel = new GameObject(), MobileControls = Off(), Target = new Text(), TargetToGet = new Text(), EnemyDeath = Off() };
 		for (int i = 0; i < 3; i++)
 			game.CameraPosition[i].transform.position.X = 10 * i;
 		Call(game, "Awake");
-		Call(game, "Start");
+		game.StartCoroutine((System.Collections.IEnumerator)Call(game, "Start"));
 		return game;
 	}
 
-	public static void Call(GamePlay1 game, string message)
-	{
-		typeof(GamePlay1).GetMethod(message, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(game, null);
-	}
+	public static object Call(GamePlay1 game, string message) => typeof(GamePlay1).GetMethod(message, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(game, null);
 
 	static GameObject Off()
 	{
@@ -39,7 +34,7 @@ public static class Example
 	static void Main(string[] args)
 	{
 		var game = Play(int.Parse(args[0]));
-		Console.WriteLine($"target {game.Target.text}, camera at x {game.BeforeViewCamera.transform.position.X}, player on {Pops.Player.activeSelf}");
+		Console.WriteLine($"target {game.Target.text}, camera at x {game.BeforeViewCamera.transform.position.X}");
 		game.hits = int.Parse(args[1]);
 		game.enemyDeadCount = int.Parse(args[2]);
 		Call(game, "Update");
@@ -48,7 +43,7 @@ public static class Example
 		Console.WriteLine($"mobile controls on {game.MobileControls.activeSelf}");
 		game.DeathSound();
 		Console.WriteLine($"death sound on {game.EnemyDeath.activeSelf}");
-		Thread.Sleep(1500);
-		Console.WriteLine($"death sound on {game.EnemyDeath.activeSelf}");
+		Thread.Sleep(3500);
+		Console.WriteLine($"death sound on {game.EnemyDeath.activeSelf}, player on {Pops.Player.activeSelf}");
 	}
 }

@@ -58,7 +58,7 @@ public class GamePlay1 : MonoBehaviour
 		Stat = FindObjectOfType(typeof(StatusC)) as StatusC;
 	}
 
-    private void Start()
+    private IEnumerator Start()
     {
 		// Levels are 1-based and used as index level-1 here and below. An unset key reads as level 1.
 		level = PlayerPrefs.GetInt("CurrentLevel", 1);
@@ -82,6 +82,7 @@ public class GamePlay1 : MonoBehaviour
 		BeforeViewCamera.SetActive(true);
 		BeforeViewCamera.transform.position = CameraPosition[level - 1].transform.position;
 		BeforeViewCamera.transform.rotation = CameraPosition[level - 1].transform.rotation;
+		yield return new WaitForSeconds(3f);
 		LevelStart();
 	}
 

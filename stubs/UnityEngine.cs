@@ -8,7 +8,7 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		protected static readonly List<Object> all = new List<Object>();
+		protected static readonly List<Object> all = new();
 
 		public Object() { all.Add(this); }
 
@@ -44,18 +44,16 @@ namespace UnityEngine
 		}
 	}
 
-	public class WaitForSeconds
+	public class WaitForSeconds(float seconds)
 	{
-		public readonly float seconds;
-
-		public WaitForSeconds(float seconds) { this.seconds = seconds; }
+		public readonly float seconds = seconds;
 	}
 
 	public static class PlayerPrefs
 	{
-		static readonly Dictionary<string, int> ints = new Dictionary<string, int>();
+		static readonly Dictionary<string, int> ints = new();
 
-		public static int GetInt(string key, int defaultValue = 0) => ints.TryGetValue(key, out var value) ? value : defaultValue;
+		public static int GetInt(string key, int defaultValue) => ints.TryGetValue(key, out var value) ? value : defaultValue;
 
 		public static void SetInt(string key, int value) { ints[key] = value; }
 	}

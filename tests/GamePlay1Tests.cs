@@ -11,6 +11,8 @@ public class GamePlay1Tests
 		Assert.False(game.CameraPosition[0].activeSelf);
 		Assert.True(game.CameraPosition[1].activeSelf);
 		Assert.Equal(10, game.BeforeViewCamera.transform.position.X);
+		Assert.True(game.BeforeViewCamera.activeSelf);
+		Thread.Sleep(3100);
 		Assert.True(Example.Pops.Player.activeSelf);
 	}
 
