@@ -54,8 +54,8 @@ public class GamePlay1 : MonoBehaviour
 	{
 		
 
-		Pops = FindObjectOfType(typeof(PopupWindow)) as PopupWindow;
-		Stat = FindObjectOfType(typeof(StatusC)) as StatusC;
+		Pops = FindObjectOfType<PopupWindow>();
+		Stat = FindObjectOfType<StatusC>();
 	}
 
     private IEnumerator Start()

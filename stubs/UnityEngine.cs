@@ -12,9 +12,7 @@ namespace UnityEngine
 
 		public Object() { all.Add(this); }
 
-		public static Object FindObjectOfType(System.Type type) => all.FindLast(type.IsInstanceOfType);
-
-		public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
+		public static T FindObjectOfType<T>() where T : Object => (T)all.FindLast(o => o is T);
 	}
 
 	public class Transform
